@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace HStation.Model
+{
+    public interface IRevitParter
+    {
+        string ModelType { get; set; }
+
+        List<RevitPropValue> PropValueList { get; set; }
+    }
+}
