@@ -15,14 +15,14 @@ namespace HStation.Model
         {
             Name = rhs.Name;
             Description = rhs.Description;
-            Junctions = new List<RevitJunction>();
-            Reservoirs = new List<RevitReservoir>();
-            Tanks = new List<RevitTank>();
-            Emitters = new List<RevitEmitter>();
-            Pipes = new List<RevitPipe>();
-            Pumps = new List<RevitPump>();
-            Valves = new List<RevitValve>();
-            Decorators = new List<RevitDecorator>();
+            Junctions = rhs.Junctions?.Select(x => new RevitJunction(x)).ToList();
+            Reservoirs = rhs.Reservoirs?.Select(x => new RevitReservoir(x)).ToList();
+            Tanks = rhs.Tanks?.Select(x => new RevitTank(x)).ToList();
+            Emitters = rhs.Emitters?.Select(x => new RevitEmitter(x)).ToList();
+            Pipes = rhs.Pipes?.Select(x => new RevitPipe(x)).ToList();
+            Pumps = rhs.Pumps?.Select(x => new RevitPump(x)).ToList();
+            Valves = rhs.Valves?.Select(x => new RevitValve(x)).ToList();
+            Decorators = rhs.Decorators?.Select(x => new RevitDecorator(x)).ToList();
         }
 
         public string Name { get; set; }
