@@ -24,7 +24,7 @@ namespace HStation.Revit.Tests
 
             var copy = new RevitModel(model);
 
-            Assert.Equal(8, Lists.Length);
+            Assert.Equal(CopyPartTests.PartTypes.Length, Lists.Length);
             foreach (var list in Lists)
             {
                 var original = ((IList)list.GetValue(model))[0];
